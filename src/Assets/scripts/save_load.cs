@@ -39,7 +39,7 @@ public class save_load : MonoBehaviour
         my_score = me_score;
         your_score.text = "Your score: " + my_score;
 
-        data = SaveData.Load(Application.streamingAssetsPath + "\\" + filename + ".uml");
+        data = SaveData.Load(Application.streamingAssetsPath + "/" + filename + ".uml");
         data_length = data.GetValue<string[]>("Name").Length;
 
         temp_names = new string[data_length+1];

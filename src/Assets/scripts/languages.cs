@@ -1,0 +1,6 @@
+public enum languages
+{
+    English,
+    Russian,
+    Kazakh
+}
