@@ -25,7 +25,7 @@ public class tutorial_controller : MonoBehaviour
         n_total_clips = clips.Length;
         vp.targetCamera.farClipPlane = 2.1f;
         current_clip = 0;
-        swap_to_language(0);
+        swap_to_language((int)languages.English);
 
         text_holder.sprite = language_in_use_texts[current_clip];
         
