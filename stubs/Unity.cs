@@ -92,8 +92,6 @@ namespace UnityEngine.Video
     public class VideoPlayer : Component { public Camera targetCamera; public VideoClip clip; public bool isPlaying; public void Play() => isPlaying = true; }
 }
 
-namespace UnityEngine.SceneManagement { }
-
 namespace TMPro
 {
     public class TextMeshProUGUI : UnityEngine.Component { public string text; public UnityEngine.Color color; }

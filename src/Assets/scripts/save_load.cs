@@ -1,7 +1,6 @@
 using UnityEngine;
 using TMPro;
 using System;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 public class save_load : MonoBehaviour
